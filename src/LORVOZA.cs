@@ -38,7 +38,7 @@ public class LORVOZA {
 	private static bool Validation(){
 #if UNITY_ANDROID
 		
-		if(UnityEngine.Application.platform != RuntimePlatform.Android){
+		if(Application.platform != RuntimePlatform.Android){
 			return false;
 		}
 		if (unityPlayer == null || lorvozaManager == null){
