@@ -76,7 +76,7 @@ public class NookIAP : MonoBehaviour {
 
     /**
      * Called from java when a message arrived
-     * message is the content being received
+     * msg is the content being received
      */
     public void androidMsg(string msg)
     {
